@@ -92,6 +92,8 @@ public class levelcompelet : MonoBehaviour
     public GameObject arow;
     GameObject checkpoint;
     Transform target;
+    // Set once count reaches total: the level's end coroutine has started and the timer stays stopped.
+    bool finished;
     public Text Count;
     public int count;
     public int total;
@@ -285,48 +287,51 @@ public class levelcompelet : MonoBehaviour
         {
             Application.LoadLevel("endscreen");
         }
-        // The equality holds on every frame from the last checkpoint until the scene changes.
-        // Update therefore keeps calling StartCoroutine during the 7–12 second wait of the end
-        // coroutine.
-        if (levelselaction.lvl1 && count == 3)
+        // The equality holds on every frame from the last checkpoint until the scene changes, so
+        // finished lets the end coroutine start on the first of those frames only.
+        if (levelselaction.lvl1 && count == 3 && !finished)
         {
             StartCoroutine(WaitTo());
         }
-        if (levelselaction.lvl2 && count == 5)
+        if (levelselaction.lvl2 && count == 5 && !finished)
         {
             StartCoroutine(WaitL2());
         }
-        if (levelselaction.lvl3 && count == 7)
+        if (levelselaction.lvl3 && count == 7 && !finished)
         {
             StartCoroutine(WaitL3());
         }
-        if (levelselaction.lvl4 && count == 9)
+        if (levelselaction.lvl4 && count == 9 && !finished)
         {
             StartCoroutine(WaitL4());
         }
-        if (levelselaction.lvl5 && count == 11)
+        if (levelselaction.lvl5 && count == 11 && !finished)
         {
             StartCoroutine(WaitL5());
         }
-        if (levelselaction.lvl6 && count == 12)
+        if (levelselaction.lvl6 && count == 12 && !finished)
         {
             StartCoroutine(WaitL6());
         }
-        if (levelselaction.lvl7 && count == 13)
+        if (levelselaction.lvl7 && count == 13 && !finished)
         {
             StartCoroutine(WaitL7());
         }
-        if (levelselaction.lvl8 && count == 14)
+        if (levelselaction.lvl8 && count == 14 && !finished)
         {
             StartCoroutine(WaitL8());
         }
-        if (levelselaction.lvl9 && count == 15)
+        if (levelselaction.lvl9 && count == 15 && !finished)
         {
             StartCoroutine(WaitL9());
         }
-        if (levelselaction.lvl10 && count == 16)
+        if (levelselaction.lvl10 && count == 16 && !finished)
         {
             StartCoroutine(WaitL10());
+        }
+        if (count == total)
+        {
+            finished = true;
         }
         // FindWithTag returns one active object carrying the tag, or null. Levels are expected to
         // expose their next checkpoint as the tagged object the arrow should follow.
@@ -415,8 +420,6 @@ public class levelcompelet : MonoBehaviour
                     Robo7.SetActive(true);
                     Robo8.SetActive(true);
                     instrpanel.SetActive(true);
-                    // The water object is turned on and back off within this same call, before a
-                    // frame is drawn.
                     water.SetActive(true);
                     Prado.gameObject.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
                     // The Animator starts disabled and is enabled here to play the garage back
@@ -425,7 +428,6 @@ public class levelcompelet : MonoBehaviour
                     doorAnimatorBack.GetComponent<Animator>().enabled = true;
                     description.text = "Now Hurry up Roborts Are Waiting";
                     StartCoroutine(delay());
-                    water.SetActive(false);
                 }
                 if (desc_Counter == 3)
                 {
@@ -1264,8 +1266,8 @@ public class levelcompelet : MonoBehaviour
         // not advance, so the panel stays up until Resume.
         yield return new WaitForSeconds(2.5f);
         // This sets timer.timerFlag true after every message, including the first "Follow The
-        // Arrow" one from Start. The end-of-level coroutines set it false instead.
-        timer.timerFlag = true;
+        // Arrow" one from Start, until the level is finished: the end-of-level coroutines set it false.
+        timer.timerFlag = !finished;
         instrpanel.SetActive(false);
         // Clearing the text as well as hiding the panel means a panel reopened without new text
         // shows nothing stale.
@@ -1284,8 +1286,8 @@ public class levelcompelet : MonoBehaviour
         Chartboost.showInterstitial(CBLocation.HomeScreen);
         Chartboost.cacheInterstitial(CBLocation.HomeScreen);
         cameraanim.SetActive(true);
-        // timer.timerFlag is cleared for the cutscene. delay() sets it true again only after a
-        // checkpoint message.
+        // timer.timerFlag is cleared for the cutscene. delay() leaves it false once the level is
+        // finished.
         timer.timerFlag = false;
         // Seven seconds of scaled time, so pausing during the cutscene lengthens it.
         yield return new WaitForSeconds(7);

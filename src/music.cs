@@ -9,8 +9,8 @@ public class music : MonoBehaviour {
 	public GameObject unMuteButton;
 	// Use this for initialization
 	void Start () {
-		// This always writes 1, so music is unmuted each time a scene with this component starts.
-		PlayerPrefs.SetInt ("music",1);
+		// Saves 1 (music on) the first time; a saved choice is kept.
+		PlayerPrefs.SetInt ("music",PlayerPrefs.GetInt ("music",1));
 	}
 	public void PlayMusic() {
 		PlayerPrefs.SetInt ("music",1);

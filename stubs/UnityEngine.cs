@@ -203,7 +203,7 @@ namespace UnityEngine
             return File.ReadAllLines(file).Select(l => l.Split('=')).ToDictionary(p => p[0], p => int.Parse(p[1]));
         }
 
-        public static int GetInt(string key) { return Read().TryGetValue(key, out var value) ? value : 0; }
+        public static int GetInt(string key, int defaultValue = 0) { return Read().TryGetValue(key, out var value) ? value : defaultValue; }
 
         public static void SetInt(string key, int value)
         {

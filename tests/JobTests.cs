@@ -42,9 +42,8 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void MusicFollowsTheSavedValueAndLeavesAnyOtherValueAlone()
+    public void MusicFollowsTheSavedValueKeepsItAcrossScenesAndLeavesAnyOtherValueAlone()
     {
-        PlayerPrefs.SetInt("music", 0);
         Open("manuscene");
         Run("wait 0.1");
         var sound = Find("sound").GetComponent<AudioSource>();
@@ -57,6 +56,9 @@ public class JobTests : GameTest
         Assert.False(sound.mute);
         Assert.True(Shown("muteButton"));
         Run("MuteMusic");
+        Open("manuscene");
+        Run("wait 0.1");
+        sound = Find("sound").GetComponent<AudioSource>();
         Assert.Equal(0, PlayerPrefs.GetInt("music"));
         Assert.True(sound.mute);
         Assert.True(Shown("unMuteButton"));
@@ -149,6 +151,7 @@ public class JobTests : GameTest
         Run("wait 0.1");
         Assert.Equal("endscreen", Engine.sceneName);
         Assert.Equal(1, PlayerPrefs.GetInt("l1"));
+        Assert.Equal(1, Shows("Chartboost interstitial shown at HomeScreen"));
         Program.Start();
         Run("wait 6", "selectionmode", "wait 0.1");
         Assert.False(Shown("lock2"));
