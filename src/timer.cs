@@ -20,7 +20,7 @@ public class timer : MonoBehaviour {
 			timeLeft -= Time.deltaTime;
         }
 		// F1 shows one decimal, e.g. 12.34 displays as "12.3".
-		time.text = string.Empty + timeLeft.ToString ("F1");
+		time.text = timeLeft.ToString ("F1");
 		// Once the value reaches zero, fail is set again every frame. The value keeps dropping
 		// below zero while timerFlag stays true.
 		if (timeLeft <= 0) {
