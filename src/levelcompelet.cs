@@ -291,7 +291,7 @@ public class levelcompelet : MonoBehaviour
         // finished lets the end coroutine start on the first of those frames only.
         if (levelselaction.lvl1 && count == 3 && !finished)
         {
-            StartCoroutine(WaitTo());
+            StartCoroutine(WaitL1());
         }
         if (levelselaction.lvl2 && count == 5 && !finished)
         {
@@ -393,7 +393,7 @@ public class levelcompelet : MonoBehaviour
                     StartCoroutine(delay());
                 }
                 // Step 3 is level 1's last checkpoint. It matches total = 3, and the same
-                // checkpoint makes Update start WaitTo.
+                // checkpoint makes Update start WaitL1.
                 if (desc_Counter == 3)
                 {
                     instrpanel.SetActive(true);
@@ -1279,7 +1279,7 @@ public class levelcompelet : MonoBehaviour
     /// then records completion and leaves the scene. The WaitL2 to WaitL10 coroutines below follow
     /// the same order and differ only in camera object, wait length and save key.
     /// </summary>
-    IEnumerator WaitTo()
+    IEnumerator WaitL1()
     {
         // The interstitial is shown before the cutscene, and the next one is cached straight away
         // for later levels.
