@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The rules the jobs rest on, where a job's own test takes one path of several.</summary>
+/// <summary>The rules the gameplay rests on, where its own test in GameplayTests takes one path of several.</summary>
 public class RuleTests : GameTest
 {
     [Theory]

@@ -4,8 +4,8 @@ using Heyzap;
 using UnityEngine;
 using Xunit;
 
-/// <summary>One test for each job of the game, played through the player as a user plays it.</summary>
-public class JobTests : GameTest
+/// <summary>One test for each thing the game does, played through the player as a user plays it.</summary>
+public class GameplayTests : GameTest
 {
     [Fact]
     public void LoadingScreenSpinsThenLoadsTheMainMenuAfterSixSeconds()
